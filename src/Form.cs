@@ -26,6 +26,24 @@ namespace CC608_ANC_Sender
             InitializeComponent();
         }
 
+        private void Form_Load(object sender, EventArgs e)
+        {
+            m_objRenderer.OnFrameSafe += new MPLATFORMLib.IMEvents_OnFrameSafeEventHandler(MP_Render_OnFrameSafe);
+
+            //List the output devices; none is chosen until the user picks one
+            int nCount;
+            m_objRenderer.DeviceGetCount("renderer", out nCount);
+            for (int i = 0; i < nCount; i++)
+            {
+                string strName;
+                m_objRenderer.DeviceGetByIndex("renderer", i, out strName);
+                ComboBoxRenderers.Items.Add(strName);
+            }
+
+            m_objPreview.PreviewWindowSet("", this.PreviewPanel.Handle.ToInt64());
+            m_objPreview.ObjectStart(m_objFile);
+        }
+
         /// <summary>
         /// This event delivers frames for processing
         /// </summary>
