@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -13,6 +14,7 @@ namespace CC608_ANC_Sender
         MPLATFORMLib.MFileClass m_objFile = new MPLATFORMLib.MFileClass();
 
 
+        private string TextCC;
         private int TextLength;
         private int TextPos;
         private int m_nCCframe;
@@ -49,6 +51,7 @@ namespace CC608_ANC_Sender
         /// </summary>
         /// <param name="bsChannelID"> The channel on which the frame arrived</param>
         /// <param name="pMFrame"> The frame itself </param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         void MP_Render_OnFrameSafe(string bsChannelID, Object pMFrame)
         {
             // Unless a text packet is built below, this is the value every frame carries.
@@ -80,14 +83,14 @@ namespace CC608_ANC_Sender
                             {
                                 // On an odd length, the last character is padded with a NUL so
                                 // that GetBytes returns the two bytes ToUInt16 needs.
-                                packet = BitConverter.ToUInt16(Encoding.ASCII.GetBytes(TextBoxCC.Text.Substring(TextPos, 1) + "\0"), 0);
+                                packet = BitConverter.ToUInt16(Encoding.ASCII.GetBytes(TextCC.Substring(TextPos, 1) + "\0"), 0);
                             }
                             else
                             {
                                 // Two characters fill one 16-bit packet; BitConverter is
                                 // little-endian on Windows, so the first character goes in the low
                                 // byte. For example, "Th" gives 0x6854.
-                                packet = BitConverter.ToUInt16(Encoding.ASCII.GetBytes(TextBoxCC.Text.Substring(TextPos, 2)), 0);
+                                packet = BitConverter.ToUInt16(Encoding.ASCII.GetBytes(TextCC.Substring(TextPos, 2)), 0);
                             }
                             // The position always advances by 2, so after an odd final character
                             // it passes TextLength, and the ">=" test above still ends the
@@ -107,13 +110,15 @@ namespace CC608_ANC_Sender
             GC.Collect();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void ButtonSendCC_Click(object sender, EventArgs e)
         {            
             // Resetting only the position restarts the text on a new send. The frame counter keeps
             // its value, so the two control frames are sent again only after an earlier send has
             // finished.
+            TextCC = TextBoxCC.Text;
             TextPos = 0;
-            TextLength = TextBoxCC.Text.Length;
+            TextLength = TextCC.Length;
             m_b608Transmit = true;
         }
 

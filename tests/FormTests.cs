@@ -84,6 +84,19 @@ namespace CC608_ANC_Sender.Tests
         }
 
         [Fact]
+        public void SendCCKeepsTheTextAsClickedWhenTheBoxIsEditedWhileSending()
+        {
+            Find<TextBox>("TextBoxCC").Text = "Hello!";
+            string[] values = PlayFrames(() =>
+            {
+                Find<Button>("ButtonSendCC").PerformClick();
+                Find<TextBox>("TextBoxCC").Text = "H";
+            });
+            int nStart = Array.IndexOf(values, "0x2614");
+            Assert.Equal(new[] { "0x2614", "0x2D14", "0x6548", "0x6C6C", "0x216F", "0x8080" }, values.Skip(nStart).Take(6));
+        }
+
+        [Fact]
         public void OutputWithNoDeviceChosenShowsTheErrorAndUnchecks()
         {
             // The message box is modal: a timer in its loop closes it.
