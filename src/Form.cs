@@ -101,10 +101,8 @@ namespace CC608_ANC_Sender
                 }
             }
 
-            // The 16-bit packet is handed to MFDataSet as a pointer-sized value, not as an
-            // address.
-            IntPtr valuePacket = new IntPtr((int) packet);
-            (pMFrame as MPLATFORMLib.IMFFrame).MFDataSet("C608", 0, (long)valuePacket);
+            // The 16-bit packet is handed to MFDataSet as the value itself, not as an address.
+            (pMFrame as MPLATFORMLib.IMFFrame).MFDataSet("C608", 0, packet);
             //Releasing  COM object is very important here
             Marshal.ReleaseComObject(pMFrame);            
             GC.Collect();
