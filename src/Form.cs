@@ -149,7 +149,7 @@ namespace CC608_ANC_Sender
         }
         private void PreviewPanel_Resize(object sender, EventArgs e)
         {
-            if ((m_objPreview != null))
+            if (m_objPreview != null)
             {
                 //Reset preview window on resize
                 m_objPreview.PreviewWindowSet("", this.PreviewPanel.Handle.ToInt64());
